@@ -1,5 +1,6 @@
 using System.Data.SqlClient;
 using System.Data;
+using System.Configuration;
 
 namespace Update_Price
 {
@@ -10,7 +11,7 @@ namespace Update_Price
         /// </summary>
         public static void medicin_Add(Medicin m)
         {
-            string connectionString = @"Data Source=db-server.example;Initial Catalog=alb;User ID =sa;Password =<PASSWORD>;Connection Timeout=50";
+            string connectionString = ConfigurationManager.ConnectionStrings["alb"].ConnectionString;
 
             SqlConnection connection = new SqlConnection();
             connection.ConnectionString = connectionString;
