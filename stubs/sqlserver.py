@@ -89,7 +89,7 @@ def read_value(data, i):
 def rpc(data):
     i = struct.unpack_from('<I', data)[0]
     if struct.unpack_from('<HH', data, i) != (0xFFFF, 10):
-        return error('only sp_executesql is supported') + done(0xFE, 0x02, 0)
+        raise ValueError('only sp_executesql is supported')
     i += 6
     values = []
     while i < len(data):
