@@ -15,8 +15,7 @@ namespace Update_Price
 
             SqlConnection connection = new SqlConnection();
             connection.ConnectionString = connectionString;
-            // A new connection is opened on every insert and is closed only after the command
-            // succeeds.
+            // A new connection is opened on every insert and is closed once the command has run.
             connection.Open();
 
 
@@ -98,10 +97,16 @@ namespace Update_Price
             myCommand.Parameters.AddWithValue("@med_expair", 0);
             myCommand.Parameters.AddWithValue("@med_cur", 0);
 
-            // Throws on any database error, and the connection is then left open because Close is
-            // never reached.
-            myCommand.ExecuteNonQuery();
-            connection.Close();
+            // Throws on any database error; the command and connection are released either way.
+            try
+            {
+                myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                myCommand.Dispose();
+                connection.Close();
+            }
         }
 
     }

@@ -1,5 +1,7 @@
 using System;
 using System.Configuration;
+using System.Linq;
+using System.Net.NetworkInformation;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Threading;
@@ -27,6 +29,12 @@ namespace Update_Price.Tests
                 reader.Read();
                 return reader.GetInt32(0);
             }
+        }
+
+        static int ConnectionsToTheServer()
+        {
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Count(c => c.RemoteEndPoint.Port == 1433 && c.State == TcpState.Established);
         }
 
         static void Fill(Form form, params string[] namesAndValues)
@@ -97,8 +105,13 @@ namespace Update_Price.Tests
         [Fact]
         public void Insert_failing_at_the_database_raises_SqlException()
         {
+            int before = ConnectionsToTheServer();
             SqlException error = Assert.Throws<SqlException>(() => DAL_Medicin.medicin_Add(new Medicin()));
             Assert.Contains("med_name", error.Message);
+            // A failed insert gives its connection back to the pool, so the next one reuses it.
+            for (int i = 0; i < 9; i++)
+                Assert.Throws<SqlException>(() => DAL_Medicin.medicin_Add(new Medicin()));
+            Assert.InRange(ConnectionsToTheServer(), 0, before + 1);
         }
     }
 }
