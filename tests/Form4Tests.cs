@@ -1,8 +1,8 @@
 using System;
 using System.Configuration;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Net.NetworkInformation;
-using System.Data.SqlClient;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
